@@ -13,7 +13,7 @@ public static class Game
         Engine.Reset();
         Engine.AddScene("MainMenu", Scenes.MainMenu);
         Engine.AddScene("Selection", Scenes.Selection);
-        Engine.AddScene("Playing", () => { });
+        Engine.AddScene("Playing", Scenes.Playing);
         Engine.AddScene("Bath", () => { });
         Engine.AddScene("Feed", () => { });
         Engine.AddScene("Dance", () => { });

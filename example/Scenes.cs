@@ -96,6 +96,18 @@ public static partial class Scenes
         return button.gameObject;
     }
 
+    static GameObject At(this GameObject placed, float x, float y)
+    {
+        placed.transform.localPosition = new Vector3(x, y);
+        return placed;
+    }
+
+    static GameObject Hidden(GameObject hidden)
+    {
+        hidden.SetActive(false);
+        return hidden;
+    }
+
     static GameObject In(this GameObject child, GameObject parent)
     {
         child.transform.parent = parent.transform;
