@@ -14,7 +14,7 @@ public static class Game
         Engine.AddScene("MainMenu", Scenes.MainMenu);
         Engine.AddScene("Selection", Scenes.Selection);
         Engine.AddScene("Playing", Scenes.Playing);
-        Engine.AddScene("Bath", () => { });
+        Engine.AddScene("Bath", Scenes.Bath);
         Engine.AddScene("Feed", () => { });
         Engine.AddScene("Dance", () => { });
         Engine.AddScene("Sleeping", () => { });

@@ -102,6 +102,12 @@ public static partial class Scenes
         return placed;
     }
 
+    static GameObject Off<T>(this GameObject owner) where T : Behaviour
+    {
+        owner.GetComponent<T>().enabled = false;
+        return owner;
+    }
+
     static GameObject Hidden(GameObject hidden)
     {
         hidden.SetActive(false);
