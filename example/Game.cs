@@ -15,7 +15,7 @@ public static class Game
         Engine.AddScene("Selection", Scenes.Selection);
         Engine.AddScene("Playing", Scenes.Playing);
         Engine.AddScene("Bath", Scenes.Bath);
-        Engine.AddScene("Feed", () => { });
+        Engine.AddScene("Feed", Scenes.Feed);
         Engine.AddScene("Dance", () => { });
         Engine.AddScene("Sleeping", () => { });
         Engine.AddScene("LoadingScene", Scenes.Loading);
