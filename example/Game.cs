@@ -16,7 +16,7 @@ public static class Game
         Engine.AddScene("Playing", Scenes.Playing);
         Engine.AddScene("Bath", Scenes.Bath);
         Engine.AddScene("Feed", Scenes.Feed);
-        Engine.AddScene("Dance", () => { });
+        Engine.AddScene("Dance", Scenes.Dance);
         Engine.AddScene("Sleeping", () => { });
         Engine.AddScene("LoadingScene", Scenes.Loading);
         SceneManager.LoadScene(0);

@@ -1,0 +1,49 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using static Play;
+
+public class DanceTests
+{
+    static void StartLevel() => Run("click play_Btn", "click Level_1", "wait 2", "click Next_Scene_BTN", "click Right_Arrow", "click Level_2", "wait 2",
+        "click Next_Scene_BTN", "click Right_Arrow", "click Right_Arrow", "click Level_3", "wait 2", "click Next_Scene_BTN",
+        "click Right_Arrow", "click Right_Arrow", "click Right_Arrow", "click Level_4", "wait 2");
+
+    static bool Dancing => Get<Animator>("Baby").enabled && Enumerable.Range(1, 5).All(light => Get<Animator>("Light_" + light).enabled);
+
+    [Fact]
+    public void DanceRunsFourDancesInTurnToTheUnlockOfLevelFive()
+    {
+        StartLevel();
+        Assert.EndsWith("scene Dance\nad: banner BOTTOM\n", Output);
+        string[] dances = { "Baby_Step_!", "dance_anime2", "Dance3", "Dance_4" };
+        for (int button = 1; button <= 4; button++)
+        {
+            Play.More($"click Button_0{button}");
+            Assert.True(Dancing);
+            Assert.Equal(dances[button - 1], Get<Animator>("Baby").state);
+            Assert.False(Get<tk2dButton>($"Button_0{button}").enabled);
+            Play.More("wait 8");
+            Assert.False(Get<Animator>("Baby").enabled || Get<Animator>("Light_1").enabled || Get<SpriteRenderer>($"Green_Button0{button}").enabled);
+            if (button < 4)
+                Assert.True(Get<tk2dButton>($"Button_0{button + 1}").enabled && Get<SpriteRenderer>($"Green_Button0{button + 1}").enabled);
+        }
+        Play.More("wait 1");
+        Assert.Equal("(3.33, 1.31, 0.00)", Obj("Next_Scene_BTN").transform.localPosition.ToString());
+
+        Play.More("click Next_Scene_BTN");
+        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n2\n3\n4\n", Output);
+        Assert.True(Get<tk2dButton>("Level_5").enabled);
+    }
+
+    [Fact]
+    public void ALaterButtonDoesNothingBeforeTheDanceBeforeItEnds()
+    {
+        StartLevel();
+        Play.More("click Button_02", "click Button_01", "wait 4", "click Button_01", "click Button_02");
+        Assert.Equal("Baby_Step_!", Get<Animator>("Baby").state);
+        Play.More("wait 4");
+        Assert.False(Dancing);
+        Assert.False(Get<tk2dButton>("Button_03").enabled);
+    }
+}
