@@ -17,7 +17,7 @@ public static class Game
         Engine.AddScene("Bath", Scenes.Bath);
         Engine.AddScene("Feed", Scenes.Feed);
         Engine.AddScene("Dance", Scenes.Dance);
-        Engine.AddScene("Sleeping", () => { });
+        Engine.AddScene("Sleeping", Scenes.Sleeping);
         Engine.AddScene("LoadingScene", Scenes.Loading);
         SceneManager.LoadScene(0);
         Step();

@@ -7,8 +7,8 @@ public class BathTests
 {
     static void SoapStep()
     {
-        Run("click play_Btn", "click Level_1", "wait 2", "click Next_Scene_BTN", "click Right_Arrow", "click Level_2", "wait 2",
-            "click Tap", "wait 5", "click Soap_BTN", "click Shampoo_Bottle", "wait 1", "drag Shampoo onto Water", "wait 7", "click Soap_BTN", "wait 1");
+        StartLevel(2);
+        Play.More("click Tap", "wait 5", "click Soap_BTN", "click Shampoo_Bottle", "wait 1", "drag Shampoo onto Water", "wait 7", "click Soap_BTN", "wait 1");
     }
 
     static void DragOnto(string dragged, params int[] bubbles) => Play.More(bubbles.Select(b => $"drag {dragged} onto SoapBubble_{b}").ToArray());
@@ -20,14 +20,14 @@ public class BathTests
         Assert.Contains("scene Bath\nad: banner TOP\n", Output);
         Assert.Equal("Tap_Movement", Get<Animator>("Tap").state);
         Assert.Equal("(0.94, 1.08, 1.00)", Obj("Water").transform.localScale.ToString());
-        Assert.Equal("(3.88, -0.26, 0.00)", Obj("Shampoo").transform.localPosition.ToString());
+        Assert.Equal("(3.88, -0.26, 0.00)", Where("Shampoo"));
         Assert.False(Get<SpriteRenderer>("Shampoo").enabled);
         Assert.True(Obj("Shampoo_Bubbles").activeSelf);
-        Assert.Equal("(2.00, 0.50, 0.00)", Obj("Soap").transform.localPosition.ToString());
+        Assert.Equal("(2.00, 0.50, 0.00)", Where("Soap"));
         Assert.Equal("Soap_Indi", Get<Animator>("indicator").state);
 
         Play.More("drag Soap onto Water");
-        Assert.Equal("(2.00, 0.50, 0.00)", Obj("Soap").transform.localPosition.ToString());
+        Assert.Equal("(2.00, 0.50, 0.00)", Where("Soap"));
         DragOnto("Soap", Enumerable.Range(1, 16).ToArray());
         Assert.True(Obj("Eye_Closing").activeSelf);
         Assert.Null(Get<Drag>("Soap"));
@@ -41,8 +41,8 @@ public class BathTests
         Assert.False(Get<ParticleSystem>("shower_particl").isPlaying);
         Assert.All(Engine.Objects.Where(o => o.tag == "WaterDrop"), drop => Assert.True(drop.GetComponent<SpriteRenderer>().enabled));
         Play.More("wait 2", "click towel_btn", "wait 1");
-        Assert.Equal("(8.13, -1.85, 0.00)", Obj("Shower").transform.localPosition.ToString());
-        Assert.Equal("(-2.30, 1.50, 0.00)", Obj("Towel").transform.localPosition.ToString());
+        Assert.Equal("(8.13, -1.85, 0.00)", Where("Shower"));
+        Assert.Equal("(-2.30, 1.50, 0.00)", Where("Towel"));
         Assert.NotNull(Get<Drag>("Towel"));
 
         Play.More("click Next_Scene_BTN");

@@ -5,16 +5,12 @@ using static Play;
 
 public class DanceTests
 {
-    static void StartLevel() => Run("click play_Btn", "click Level_1", "wait 2", "click Next_Scene_BTN", "click Right_Arrow", "click Level_2", "wait 2",
-        "click Next_Scene_BTN", "click Right_Arrow", "click Right_Arrow", "click Level_3", "wait 2", "click Next_Scene_BTN",
-        "click Right_Arrow", "click Right_Arrow", "click Right_Arrow", "click Level_4", "wait 2");
-
     static bool Dancing => Get<Animator>("Baby").enabled && Enumerable.Range(1, 5).All(light => Get<Animator>("Light_" + light).enabled);
 
     [Fact]
     public void DanceRunsFourDancesInTurnToTheUnlockOfLevelFive()
     {
-        StartLevel();
+        StartLevel(4);
         Assert.EndsWith("scene Dance\nad: banner BOTTOM\n", Output);
         string[] dances = { "Baby_Step_!", "dance_anime2", "Dance3", "Dance_4" };
         for (int button = 1; button <= 4; button++)
@@ -29,7 +25,7 @@ public class DanceTests
                 Assert.True(Get<tk2dButton>($"Button_0{button + 1}").enabled && Get<SpriteRenderer>($"Green_Button0{button + 1}").enabled);
         }
         Play.More("wait 1");
-        Assert.Equal("(3.33, 1.31, 0.00)", Obj("Next_Scene_BTN").transform.localPosition.ToString());
+        Assert.Equal("(3.33, 1.31, 0.00)", Where("Next_Scene_BTN"));
 
         Play.More("click Next_Scene_BTN");
         Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n2\n3\n4\n", Output);
@@ -39,7 +35,7 @@ public class DanceTests
     [Fact]
     public void ALaterButtonDoesNothingBeforeTheDanceBeforeItEnds()
     {
-        StartLevel();
+        StartLevel(4);
         Play.More("click Button_02", "click Button_01", "wait 4", "click Button_01", "click Button_02");
         Assert.Equal("Baby_Step_!", Get<Animator>("Baby").state);
         Play.More("wait 4");

@@ -4,13 +4,13 @@ using static Play;
 
 public class FeedTests
 {
-    static void SpoonReady() => Run("click play_Btn", "click Level_1", "wait 2", "click Next_Scene_BTN", "click Right_Arrow", "click Level_2", "wait 2",
-        "click Next_Scene_BTN", "click Right_Arrow", "click Right_Arrow", "click Level_3", "wait 2",
-        "click Hot_Water_Btn", "wait 2", "click Water_Btn", "wait 2", "drag Bottle onto Kettle", "wait 7", "click Kettle_Lid", "wait 13",
-        "click Caramal_Btn", "wait 2", "drag Caramal_Box onto Bowl", "wait 5", "click Milk_Btn", "wait 4", "drag MilkBox onto Bowl", "wait 8",
-        "drag Water_Kettle onto Bowl", "wait 12");
-
-    static string Where(string name) => Obj(name).transform.localPosition.ToString();
+    static void SpoonReady()
+    {
+        StartLevel(3);
+        Play.More("click Hot_Water_Btn", "wait 2", "click Water_Btn", "wait 2", "drag Bottle onto Kettle", "wait 7", "click Kettle_Lid", "wait 13",
+            "click Caramal_Btn", "wait 2", "drag Caramal_Box onto Bowl", "wait 5", "click Milk_Btn", "wait 4", "drag MilkBox onto Bowl", "wait 8",
+            "drag Water_Kettle onto Bowl", "wait 12");
+    }
 
     [Fact]
     public void FeedingRunsFromTheHotWaterToTheUnlockOfLevelFour()

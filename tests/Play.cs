@@ -19,6 +19,21 @@ static class Play
         return Output;
     }
 
+    /// <summary>From the menu through the picker into a level, each level before it left by its next button.</summary>
+    public static void StartLevel(int level)
+    {
+        Run("click play_Btn");
+        for (int open = 1; ; open++)
+        {
+            for (int arrow = 1; arrow < open; arrow++)
+                More("click Right_Arrow");
+            More($"click Level_{open}", "wait 2");
+            if (open == level)
+                return;
+            More("click Next_Scene_BTN");
+        }
+    }
+
     public static void More(params string[] commands)
     {
         foreach (var command in commands)
@@ -28,6 +43,8 @@ static class Play
     public static string Output => output.ToString().ReplaceLineEndings("\n");
 
     public static GameObject Obj(string name) => Engine.Objects.OrderBy(o => !o.activeInHierarchy).First(o => o.name == name);
+
+    public static string Where(string name) => Obj(name).transform.localPosition.ToString();
 
     public static T Get<T>(string name) where T : class => Obj(name).GetComponent<T>();
 }

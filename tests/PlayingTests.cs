@@ -5,12 +5,10 @@ using static Play;
 
 public class PlayingTests
 {
-    static void StartLevel() => Run("click play_Btn", "click Level_1", "wait 2");
-
     [Fact]
     public void ToyPlayRunsFromTheRollingBabyToTheUnlockOfLevelTwo()
     {
-        StartLevel();
+        StartLevel(1);
         Assert.True(Obj("rolling_child").activeSelf);
         Play.More("wait 3.5");
         Assert.False(Obj("rolling_child").activeSelf);
@@ -29,7 +27,7 @@ public class PlayingTests
         Play.More("click Un_Ride_Btn", "wait 10");
         Assert.False(Obj("Timer_Graphics").activeSelf || Obj("Obj_Controller").activeSelf);
         Play.More("wait 2");
-        Assert.Equal("(0.38, -5.29, 0.00)", Obj("Horse").transform.localPosition.ToString());
+        Assert.Equal("(0.38, -5.29, 0.00)", Where("Horse"));
 
         Play.More("click Soother_Btn", "wait 3", "drag Soother onto Horse");
         Assert.False(Get<Animator>("Soother").enabled);
@@ -47,7 +45,7 @@ public class PlayingTests
     [Fact]
     public void WhenTimeRunsOutOnlyTheHorseAndTheDrumLeave()
     {
-        StartLevel();
+        StartLevel(1);
         Play.More("click Toy_Btn_3", "wait 12");
         Assert.False(Obj("Timer_Graphics").activeSelf);
         Assert.Equal("(0.00, -1.00, 0.00)", Obj("Ball").transform.position.ToString());
