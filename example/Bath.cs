@@ -4,7 +4,7 @@ public static partial class Scenes
 {
     public static void Bath()
     {
-        Camera();
+        Tk2dCamera();
         ExitDialog();
         var scene = Obj("BathScene").AddComponent<BathScene>();
         foreach (var effect in new[] { "Hit_03", "Gud", "Gud (1)", "shower_particl" })

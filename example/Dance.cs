@@ -4,7 +4,7 @@ public static partial class Scenes
 {
     public static void Dance()
     {
-        Camera();
+        Tk2dCamera();
         ExitDialog();
         var scene = Obj("DanceScene").AddComponent<DanceScene>();
         scene.Baby = Obj("Baby", typeof(Animator)).Off<Animator>();

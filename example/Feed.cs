@@ -4,7 +4,7 @@ public static partial class Scenes
 {
     public static void Feed()
     {
-        Camera();
+        Tk2dCamera();
         ExitDialog();
         var scene = Obj("Feed_Scene").AddComponent<Feed_Scene>();
         foreach (var effect in new[] { "Hit_03", "Hit_03 (1)", "Hit_03 (2)", "Hit_03 (3)", "Gud", "Steam_Particles", "shower_particl",

@@ -5,7 +5,7 @@ public static partial class Scenes
 {
     public static void Playing()
     {
-        Camera();
+        Tk2dCamera();
         ExitDialog();
         foreach (var effect in new[] { "effectsPartical", "Hit_03" })
             Obj(effect, typeof(ParticleSystem));

@@ -15,7 +15,7 @@ public static partial class Scenes
 {
     public static void MainMenu()
     {
-        Camera();
+        Tk2dCamera();
         var menu = Obj("MainScene").AddComponent<MainScene>();
         menu.play_Btn = Button("play_Btn", menu, "BtnPlayFunction");
         menu.RateUS = Button("RateUS", menu, "Rate_US");
@@ -29,7 +29,7 @@ public static partial class Scenes
 
     public static void Selection()
     {
-        Camera();
+        Tk2dCamera();
         foreach (var effect in new[] { "effectsPartical", "Hit_Right_Arrow", "Hit_Left_Arrow", "Spiral" })
             Obj(effect, typeof(ParticleSystem));
         var picker = Obj("SelectionScene").AddComponent<SelectionScene>();
@@ -41,20 +41,20 @@ public static partial class Scenes
         for (int level = 1; level <= 5; level++)
         {
             var frame = picker.frame_images[level - 1] = Button("Level_" + level, picker, handlers[level - 1], level == 1);
-            var highlight = picker.Green_Higlight_points[level - 1] = Obj("Highlight_" + level);
+            picker.Green_Higlight_points[level - 1] = Obj("Highlight_" + level);
             if (level > 1)
             {
                 Obj("Lock_" + level).In(frame);
                 frame.AddComponent<ElneRex_Rewarded_tk2d>();
-                frame.SetActive(false);
-                highlight.SetActive(false);
+                Hidden(frame);
+                Hidden(picker.Green_Higlight_points[level - 1]);
             }
         }
     }
 
     public static void Loading() => Obj("LoadingScene").AddComponent<LoadingScene>();
 
-    static void Camera() => Obj("tk2dCamera", typeof(tk2dCamera));
+    static void Tk2dCamera() => Obj("tk2dCamera", typeof(tk2dCamera));
 
     /// <summary>The exit dialog; the level scenes leave its main-page button fields null.</summary>
     static ExitPopUp ExitDialog()

@@ -4,7 +4,7 @@ public static partial class Scenes
 {
     public static void Sleeping()
     {
-        Camera();
+        Tk2dCamera();
         ExitDialog();
         var scene = Obj("Sleeping_Scene").AddComponent<Sleeping_Scene>();
         Obj("hungry-baby", typeof(AudioSource));
