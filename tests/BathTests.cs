@@ -45,9 +45,7 @@ public class BathTests
         Assert.Equal("(-2.30, 1.50, 0.00)", Where("Towel"));
         Assert.NotNull(Get<Drag>("Towel"));
 
-        Play.More("click Next_Scene_BTN");
-        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n2\n", Output);
-        Assert.True(Get<tk2dButton>("Level_3").enabled);
+        AssertNextOpens(3);
     }
 
     [Fact]

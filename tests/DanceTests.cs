@@ -27,9 +27,7 @@ public class DanceTests
         Play.More("wait 1");
         Assert.Equal("(3.33, 1.31, 0.00)", Where("Next_Scene_BTN"));
 
-        Play.More("click Next_Scene_BTN");
-        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n2\n3\n4\n", Output);
-        Assert.True(Get<tk2dButton>("Level_5").enabled);
+        AssertNextOpens(5);
     }
 
     [Fact]

@@ -32,9 +32,7 @@ public class FeedTests
         Play.More("wait 1");
         Assert.Equal("(-3.14, 1.00, 0.00)", Where("Next_Scene_BTN"));
 
-        Play.More("click Next_Scene_BTN");
-        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n2\n3\n", Output);
-        Assert.True(Get<tk2dButton>("Level_4").enabled);
+        AssertNextOpens(4);
     }
 
     [Fact]

@@ -44,6 +44,15 @@ static class Play
 
     public static GameObject Obj(string name) => Engine.Objects.OrderBy(o => !o.activeInHierarchy).First(o => o.name == name);
 
+    /// <summary>The level's next button shows an ad and goes back to the picker, where the given level is now open.</summary>
+    public static void AssertNextOpens(int level)
+    {
+        More("click Next_Scene_BTN");
+        var logged = string.Concat(Enumerable.Range(1, level - 1).Select(unlocked => unlocked + "\n"));
+        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n" + logged, Output);
+        Assert.True(Get<tk2dButton>("Level_" + level).enabled);
+    }
+
     public static string Where(string name) => Obj(name).transform.localPosition.ToString();
 
     public static T Get<T>(string name) where T : class => Obj(name).GetComponent<T>();

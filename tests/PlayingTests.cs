@@ -37,9 +37,7 @@ public class PlayingTests
         Assert.Null(Get<Drag>("Soother"));
         Assert.False(Get<BoxCollider>("Soother").enabled || Get<AudioSource>("hungry-baby").isPlaying);
 
-        Play.More("click Next_Scene_BTN");
-        Assert.EndsWith("ad: interstitial\nscene LoadingScene\nscene Selection\nad: banner BOTTOM_CENTER\n1\n", Output);
-        Assert.True(Get<tk2dButton>("Level_2").enabled);
+        AssertNextOpens(2);
     }
 
     [Fact]
