@@ -25,8 +25,6 @@ public class SoapCollider : MonoBehaviour
             col.gameObject.GetComponent<SpriteRenderer>().enabled = true;
             soap_Count++;
             col.gameObject.GetComponent<BoxCollider>().enabled = false;
-        }
-        // Outside the name check, so any later trigger while the count is 16 repeats this block.
         if (soap_Count == 16)
         {
             Destroy(GameObject.Find("Soap").GetComponent<Drag>());
@@ -43,6 +41,7 @@ public class SoapCollider : MonoBehaviour
             }
             // Shower_Working is a plain method, not a coroutine.
             StartCoroutine("Shower_Working");
+        }
         }
     }
     void Shower_Working()

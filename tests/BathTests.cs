@@ -57,5 +57,9 @@ public class BathTests
         Assert.Equal(1, Engine.Objects.Count(o => o.tag == "SoapBubble" && o.GetComponent<BoxCollider>().enabled));
         DragOnto("Soap", 16);
         Assert.Null(Get<Drag>("Soap"));
+        Play.More("wait 5", "drag Shower onto SoapBubble_1", "drag Shower onto Soap");
+        Assert.True(Get<BoxCollider>("Shower_Collider").enabled);
+        Play.More("wait 3", "drag Shower onto SoapBubble_1");
+        Assert.EndsWith("ad: banner TOP\n1\n", Output);
     }
 }
