@@ -59,6 +59,7 @@ public class PlayingScene : MonoBehaviour
                 {
                   Durm_Function();
                 } 
+                iTween.MoveTo(GameObject.Find("Next_Scene_BTN"), iTween.Hash("x", 3.38f, "y" , -2.28f, "easeType", iTween.EaseType.linear, "time" , 1f , "islocal" , true));
 
            }
        }
@@ -119,7 +120,6 @@ public class PlayingScene : MonoBehaviour
     {
         GameObject.FindWithTag("Drum").GetComponent<Animator>().enabled = false;
         iTween.MoveTo(GameObject.FindWithTag("Drum") , iTween.Hash("y" , -2.54f , "easetype" , iTween.EaseType.linear , "time" , 2f , "islocal" , true));
-        iTween.MoveTo(GameObject.Find("Next_Scene_BTN"), iTween.Hash("x", 3.38f, "y" , -2.28f, "easeType", iTween.EaseType.linear, "time" , 1f , "islocal" , true));
 
 
 

@@ -41,13 +41,13 @@ public class PlayingTests
     }
 
     [Fact]
-    public void WhenTimeRunsOutOnlyTheHorseAndTheDrumLeave()
+    public void WhenTimeRunsOutOnlyTheHorseAndTheDrumLeaveAndAnyToyBringsTheNextButton()
     {
         StartLevel(1);
         Play.More("click Toy_Btn_3", "wait 12");
         Assert.False(Obj("Timer_Graphics").activeSelf);
         Assert.Equal("(0.00, -1.00, 0.00)", Obj("Ball").transform.position.ToString());
-        Assert.Equal("(3.38, -6.00, 0.00)", Obj("Next_Scene_BTN").transform.position.ToString());
+        Assert.Equal("(3.38, -2.28, 0.00)", Obj("Next_Scene_BTN").transform.position.ToString());
         Play.More("click Toy_Btn_2", "wait 12");
         Assert.False(Get<Animator>("Drum").enabled);
         Assert.Equal("(-1.00, -2.54, 0.00)", Obj("Drum").transform.position.ToString());
