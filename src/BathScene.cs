@@ -95,6 +95,7 @@ public class BathScene : MonoBehaviour {
         // The towel goes to the left side, local (-2.3, 1.5), unlike soap and shampoo.
         iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x", 0 - 2.3f, "y", 1.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
         GameObject.Find("towel_btn").GetComponent<Animator>().enabled = false;
+        GameObject.Find("towel_btn").GetComponent<tk2dButton>().enabled = false;
 
         if (GameObject.Find("Towel").GetComponent<Drag>() == null)
         {

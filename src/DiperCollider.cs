@@ -15,7 +15,7 @@ public class DiperCollider : MonoBehaviour {
             // Dropping Drag prevents further drags and the snap-back on mouse up.
             Destroy(GameObject.Find("Diper_New").GetComponent<Drag>());
 
-            iTween.ScaleTo(GameObject.Find("Idea"), iTween.Hash("x", 0f, "y", 0f, "easeType", "liner", "islocal", true, "time", 2.0f));
+            iTween.ScaleTo(GameObject.Find("Idea"), iTween.Hash("x", 0f, "y", 0f, "easeType", "linear", "islocal", true, "time", 2.0f));
 
             // Swaps sprites: Diper_New is hidden and Old_Diper is shown in its place.
             GameObject.Find("Diper_New").GetComponent<SpriteRenderer>().enabled = false;

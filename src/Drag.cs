@@ -44,7 +44,7 @@ public class Drag : MonoBehaviour
 
         transform.position = position;
 
-        Cursor.visible = true;
+        Cursor.visible = false;
 
         if (ActionMoveEvent != null)
             ActionMoveEvent();
