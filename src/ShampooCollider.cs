@@ -16,7 +16,7 @@ public class ShampooCollider : MonoBehaviour
    IEnumerator OnTriggerEnter(Collider col)
     {
 
-        if (gameObject.transform.name == "Shampoo" && col.gameObject.transform.transform.tag == "water")
+        if (gameObject.transform.name == "Shampoo" && col.gameObject.transform.tag == "water")
         {
             GameObject.Find("indicator").GetComponent<SpriteRenderer>().enabled = false;
             GameObject.Find("indicator").GetComponent<Animator>().enabled = false;

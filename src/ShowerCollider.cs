@@ -11,7 +11,7 @@ public class ShowerCollider : MonoBehaviour
 
     void OnTriggerEnter(Collider col)
     {
-        if (gameObject.transform.name == "Shower_Collider" && col.gameObject.transform.transform.tag == "SoapBubble")
+        if (gameObject.transform.name == "Shower_Collider" && col.gameObject.transform.tag == "SoapBubble")
         {
             GameObject.Find("shower_particl").GetComponent<ParticleSystem>().Play();
             GameObject.Find("indicator").GetComponent<SpriteRenderer>().enabled = false;

@@ -14,7 +14,7 @@ public class SoapCollider : MonoBehaviour
 
     IEnumerator OnTriggerEnter(Collider col)
     {
-        if (gameObject.transform.name == "Soap" && col.gameObject.transform.transform.tag == "SoapBubble")
+        if (gameObject.transform.name == "Soap" && col.gameObject.transform.tag == "SoapBubble")
         {
             GameObject.Find("Baby").GetComponent<Animator>().enabled = false;
             GameObject.Find("indicator").GetComponent<SpriteRenderer>().enabled = false;

@@ -10,7 +10,7 @@ public class SootherCollider : MonoBehaviour
 {
     IEnumerator OnTriggerEnter(Collider col)
     {
-          if (gameObject.transform.name == "Soother" && col.gameObject.transform.transform.tag == "eatingLips")
+          if (gameObject.transform.name == "Soother" && col.gameObject.transform.tag == "eatingLips")
           {
             GameObject.Find("hungry-baby").GetComponent<AudioSource>().Stop();
 
