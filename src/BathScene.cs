@@ -56,7 +56,7 @@ public class BathScene : MonoBehaviour {
         Soap.SetActive(true);
         GameObject.Find("Soap_BTN").GetComponent<SpriteRenderer>().enabled = false;
         // Slides the soap to local (2, 0.5) over 1 second; z is left untouched.
-        iTween.MoveTo(GameObject.Find("Soap"), iTween.Hash("x", 0 + 2f, "y", 0.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("Soap"), iTween.Hash("x", 2f, "y", 0.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
         GameObject.Find("Soap_BTN").GetComponent<tk2dButton>().enabled = false;
 
         // Drag is added only once, so repeat presses don't stack components, and the hint
@@ -76,7 +76,7 @@ public class BathScene : MonoBehaviour {
       
         Shampoo.SetActive(true);
         GameObject.Find("Shampoo_Bottle").GetComponent<SpriteRenderer>().enabled = false;
-        iTween.MoveTo(GameObject.Find("Shampoo"), iTween.Hash("x", 0 + 2f, "y", 0.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("Shampoo"), iTween.Hash("x", 2f, "y", 0.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
         GameObject.Find("Shampoo_Bottle").GetComponent<tk2dButton>().enabled = false;
 
         if (GameObject.Find("Shampoo").GetComponent<Drag>() == null)
@@ -93,7 +93,7 @@ public class BathScene : MonoBehaviour {
         Towel.SetActive(true);
         GameObject.Find("towel_btn").GetComponent<SpriteRenderer>().enabled = false;
         // The towel goes to the left side, local (-2.3, 1.5), unlike soap and shampoo.
-        iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x", 0 - 2.3f, "y", 1.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
+        iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x", -2.3f, "y", 1.5f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
         GameObject.Find("towel_btn").GetComponent<Animator>().enabled = false;
         GameObject.Find("towel_btn").GetComponent<tk2dButton>().enabled = false;
 

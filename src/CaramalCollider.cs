@@ -22,7 +22,7 @@ public class CaramalCollider : MonoBehaviour {
 
             // The box tilts to 60 degrees while moving to local (1.75, -0.53) over 2 seconds, as
             // if pouring.
-            iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 1.75f, "y", 0 - 0.53f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
+            iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 1.75f, "y", -0.53f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
 
             iTween.RotateTo(GameObject.Find("Caramal_Box"), iTween.Hash("z", 60.0f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
 
@@ -35,13 +35,13 @@ public class CaramalCollider : MonoBehaviour {
                 yield return new WaitForSeconds(3);
                 GameObject.Find("Caramal_Particle").GetComponent<ParticleSystem>().Stop();
 
-                iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 0 + 2.27f, "y", 0 - 0.7f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
+                iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 2.27f, "y", -0.7f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
                 iTween.RotateTo(GameObject.Find("Caramal_Box"), iTween.Hash("z", 0.0f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
             }
 
             // After half a second the box heads to local (6.33, -1).
             yield return new WaitForSeconds(0.5f);
-            iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 0 + 6.33f, "y", 0 - 1f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
+            iTween.MoveTo(GameObject.Find("Caramal_Box"), iTween.Hash("x", 6.33f, "y", -1f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 2.0f));
 
 
             // Moves the glow and shine to the milk button and enables it as the next step.

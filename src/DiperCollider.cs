@@ -22,7 +22,7 @@ public class DiperCollider : MonoBehaviour {
             GameObject.Find("Old_Diper").GetComponent<SpriteRenderer>().enabled = true;
             yield return new WaitForSeconds(0.5f);
             // Moves the hidden Diper_New to local (6.71, -1.78) after a half-second pause.
-            iTween.MoveTo(GameObject.Find("Diper_New"), iTween.Hash("x", 0 + 6.71f, "y", 0 - 1.78f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 1.0f));
+            iTween.MoveTo(GameObject.Find("Diper_New"), iTween.Hash("x", 6.71f, "y", -1.78f, "easeType", iTween.EaseType.linear, "islocal", true, "time", 1.0f));
 
            
             // Unlocks Button_03 and moves the glow from 02 to 03 as the next step.

@@ -62,7 +62,7 @@ public class Eating_Collider : MonoBehaviour
                 EyeClosed.GetComponent<SpriteRenderer>().enabled = false;
 
                 // The next-scene button slides in to local (-3.14, 1).
-                iTween.MoveTo(GameObject.Find("Next_Scene_BTN"), iTween.Hash("x", 0 - 3.14f, "y", 1f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
+                iTween.MoveTo(GameObject.Find("Next_Scene_BTN"), iTween.Hash("x", -3.14f, "y", 1f, "easeType", iTween.EaseType.linear, "time", 1.0f, "islocal", true));
             }
         }
     }
