@@ -19,7 +19,7 @@ public class SootherCollider : MonoBehaviour
               // Drag is removed after the move starts so the player cannot pull the soother away.
               Destroy(GameObject.Find("Soother").GetComponent<Drag>());
               yield return new WaitForSeconds(0.2f);
-              iTween.ScaleTo(GameObject.Find("Idea"), iTween.Hash("x", 1f, "y", 1f, "easeType", "liner", "islocal", true, "time", 2f));
+              iTween.ScaleTo(GameObject.Find("Idea"), iTween.Hash("x", 1f, "y", 1f, "easeType", "linear", "islocal", true, "time", 2f));
               GameObject.Find("Button_02").GetComponent<tk2dButton>().enabled = true;
               GameObject.Find("Glow_01").GetComponent<SpriteRenderer>().enabled = false;
               GameObject.Find("Glow_02").GetComponent<SpriteRenderer>().enabled = true;
