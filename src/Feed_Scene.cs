@@ -11,7 +11,7 @@ public class Feed_Scene : MonoBehaviour
 {
 	void Start ()
 	{
-		ElneRex.ShowAddBanner (ElneRex.BannerPosition.Top);
+		ElneRex.ShowAddBanner (ElneRex.BannerPosition.TOP);
 		GameObject.Find ("tk2dCamera").GetComponent<tk2dCamera> ().CurrentResolutionOverride.autoScaleMode = tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit;
 	}
 	

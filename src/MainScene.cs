@@ -11,7 +11,7 @@ public class MainScene : MonoBehaviour
 	void Start ()
 	{
 		GameObject.Find ("tk2dCamera").GetComponent<tk2dCamera> ().CurrentResolutionOverride.autoScaleMode = tk2dCameraResolutionOverride.AutoScaleMode.StretchToFit;
-		ElneRex.ShowAddBanner (ElneRex.BannerPosition.Bottom);
+		ElneRex.ShowAddBanner (ElneRex.BannerPosition.BOTTOM);
 	}
 
 

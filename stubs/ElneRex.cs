@@ -4,7 +4,7 @@ using UnityEngine;
 
 public static class ElneRex
 {
-    public enum BannerPosition { TOP, BOTTOM, BOTTOM_CENTER, Top, Bottom }
+    public enum BannerPosition { TOP, BOTTOM, BOTTOM_CENTER }
 
     public static void ShowAddBanner(BannerPosition position) => Console.WriteLine("ad: banner " + position);
 

@@ -16,7 +16,7 @@ public class FeedTests
     public void FeedingRunsFromTheHotWaterToTheUnlockOfLevelFour()
     {
         SpoonReady();
-        Assert.Contains("scene Feed\nad: banner Top\n", Output);
+        Assert.Contains("scene Feed\nad: banner TOP\n", Output);
         Assert.Equal("(-6.95, -1.05, 0.00)(0.00, 0.70, 0.00)(0.00, -1.50, 0.00)(6.33, -1.00, 0.00)(5.71, -0.71, 0.00)(6.17, -1.05, 0.00)(1.43, 0.98, 0.00)",
             Where("Water_Bottle") + Where("Bottle_Lid") + Where("Bowl") + Where("Caramal_Box") + Where("Milk_Box") + Where("Water_Kettle") + Where("mix-spoon"));
         Assert.Equal("(0.70, 0.70, 1.00)", Obj("bowl_Milk").transform.localScale.ToString());

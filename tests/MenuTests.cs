@@ -17,7 +17,7 @@ public class MenuTests
         var play = Get<tk2dButton>("play_Btn");
         Play.More("click play_Btn");
         Assert.False(play.enabled);
-        Assert.Contains($"scene MainMenu\nad: banner Bottom\n{Rate}\n{More}\nscene LoadingScene\nscene Selection\n", Output);
+        Assert.Contains($"scene MainMenu\nad: banner BOTTOM\n{Rate}\n{More}\nscene LoadingScene\nscene Selection\n", Output);
     }
 
     [Fact]
@@ -113,7 +113,7 @@ public class MenuTests
         });
 
         Play.More("key escape");
-        Assert.EndsWith("scene LoadingScene\nscene MainMenu\nad: banner Bottom", Output.Trim());
+        Assert.EndsWith("scene LoadingScene\nscene MainMenu\nad: banner BOTTOM", Output.Trim());
     }
 
     static void AssertShown(params string[] names) =>
