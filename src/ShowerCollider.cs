@@ -25,18 +25,17 @@ public class ShowerCollider : MonoBehaviour
             // step never ends.
             if(soap_Count == 16)
             {
-                foreach(GameObject a in soap)
+                foreach(GameObject bubble in soap)
                 {
-                   a.GetComponent<SpriteRenderer>().enabled = false;
+                   bubble.GetComponent<SpriteRenderer>().enabled = false;
                 }
                 Destroy(GameObject.Find("Shower").GetComponent<Drag>());
                 GameObject.Find("shower_particl").GetComponent<ParticleSystem>().Stop();
                 iTween.MoveTo(GameObject.Find("Shower"), iTween.Hash("x", 8.13f, "y", -1.85f, "easeType", iTween.EaseType.linear, "time", 2f, "islocal", true));
-                GameObject[] WaterDrop = GameObject.FindGameObjectsWithTag("WaterDrop");
-                foreach (GameObject a in WaterDrop)
+                foreach (GameObject drop in GameObject.FindGameObjectsWithTag("WaterDrop"))
                 {
-                    a.GetComponent<SpriteRenderer>().enabled = true;
-                    a.GetComponent<BoxCollider>().enabled = true;  
+                    drop.GetComponent<SpriteRenderer>().enabled = true;
+                    drop.GetComponent<BoxCollider>().enabled = true;  
 
                 }
                 

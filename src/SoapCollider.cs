@@ -33,11 +33,10 @@ public class SoapCollider : MonoBehaviour
             yield return new WaitForSeconds(3);
             GameObject.Find("Soap_BTN").GetComponent<SpriteRenderer>().enabled = true;
             GameObject.Find("Soap").GetComponent<SpriteRenderer>().enabled = false;
-            GameObject[] SoapDrop = GameObject.FindGameObjectsWithTag("SoapBubble");
-            foreach (GameObject a in SoapDrop)
+            foreach (GameObject bubble in GameObject.FindGameObjectsWithTag("SoapBubble"))
             {
                 // Turning colliders back on lets ShowerCollider detect every bubble.
-                a.GetComponent<BoxCollider>().enabled = true;
+                bubble.GetComponent<BoxCollider>().enabled = true;
             }
             // Shower_Working is a plain method, not a coroutine.
             StartCoroutine("Shower_Working");
