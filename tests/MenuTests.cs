@@ -13,7 +13,7 @@ public class MenuTests
     [Fact]
     public void MainMenuOpensThePickerAndTheStorePages()
     {
-        var output = Run("click RateUS", "click more_Fun");
+        Run("click RateUS", "click more_Fun");
         var play = Get<tk2dButton>("play_Btn");
         Play.More("click play_Btn");
         Assert.False(play.enabled);
